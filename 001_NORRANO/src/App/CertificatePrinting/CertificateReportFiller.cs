@@ -134,7 +134,7 @@ internal sealed class CertificateReportFiller
         SetParameterValue(report, "TestName", testResult.TestName.Display, offset);
         SetParameterValue(report, "TestType", testResult.TestType, offset);
         SetParameterValue(report, "TestCentre", testResult.TestCentre, offset);
-        SetParameterValue(report, "TestDeviceId", testResult.TestDeviceId, offset);
+        SetParameterValue(report, "TestDeviceId", testResult.TestDeviceId.Display, offset);
         SetParameterValue(report, "TestResult", testResult.Result.Display, offset);
     }
     

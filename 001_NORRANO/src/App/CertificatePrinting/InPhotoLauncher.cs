@@ -140,7 +140,7 @@ internal class InPhotoLauncher
             ? Path.DirectorySeparatorChar
             : Path.AltDirectorySeparatorChar;
 
-        var parts = session.Split(trimChar, StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+        var parts = session.Split(trimChar).Select(part => part.Trim()).Where(part => part.Length > 0).ToArray();
 
         return parts.Last();
     }

@@ -2,6 +2,7 @@ using System.Management;
 using System.Security.Cryptography;
 using System.Text;
 using NORRANO;
+using NORRANO.Properties;
 using StringResources;
 
 namespace App.CertificatePrinting;

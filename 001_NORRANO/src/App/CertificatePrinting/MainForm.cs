@@ -8,6 +8,7 @@ using NORRANO.Properties;
 using NORRANO.Views;
 using StringResources;
 using VacCertDecoder.Models;
+using Color = System.Drawing.Color;
 
 namespace App.CertificatePrinting;
 
@@ -95,10 +96,10 @@ internal partial class MainForm : Form
         ShowPreview.DataBindings.Add(nameof(System.Windows.Forms.CheckBox.Checked), _configDataSource, nameof(AppConfig.ShowPreview));
         BtnAutoPrint.DataBindings.Add(nameof(System.Windows.Forms.CheckBox.Checked), _configDataSource, nameof(AppConfig.AutoPrint));
 
-        // Giving the type first lets the ShowBooster binding resolve Boosted while no certificate
+        // Giving the type first lets the ShowBooster binding resolve IsBooster while no certificate
         // is loaded yet.
         _certificateDtoSource.DataSource = typeof(CertificateDto);
-        ShowBooster.DataBindings.Add(nameof(System.Windows.Forms.CheckBox.Checked), _certificateDtoSource, nameof(CertificateDto.Boosted));
+        ShowBooster.DataBindings.Add(nameof(System.Windows.Forms.CheckBox.Checked), _certificateDtoSource, nameof(CertificateDto.IsBooster));
     }
 
     private void StartResetTimer(object? sender, ElapsedEventArgs e)

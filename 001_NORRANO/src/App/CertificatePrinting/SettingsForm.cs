@@ -162,12 +162,12 @@ internal class SettingsForm : Form
 
 	private void BindControls()
 	{
-		showPreviewCheckBox.DataBindings.Add("Checked", bindingSource, "PreviewCertificate");
+		showPreviewCheckBox.DataBindings.Add("Checked", bindingSource, "ShowPreview");
 		useChildLayoutCheckBox.DataBindings.Add("Checked", bindingSource, "UseChildLayout");
 		doublePrintCheckBox.DataBindings.Add("Checked", bindingSource, "PrintTwice");
-		useLatinCheckBox.DataBindings.Add("Checked", bindingSource, "UseLatin");
+		useLatinCheckBox.DataBindings.Add("Checked", bindingSource, "UseLatinNames");
 		minimizeToTrayCheckBox.DataBindings.Add("Checked", bindingSource, "MinimizeToTray");
-		autoprintCheckBox.DataBindings.Add("Checked", bindingSource, "Autoprint");
+		autoprintCheckBox.DataBindings.Add("Checked", bindingSource, "AutoPrint");
 		childAgeNumeric.DataBindings.Add("Enabled", bindingSource, "UseChildLayout");
 		// The control only accepts 1 to 18, so ChildMaxAge should stay in that range.
 		childAgeNumeric.DataBindings.Add("Value", bindingSource, "ChildMaxAge");
@@ -200,7 +200,7 @@ internal class SettingsForm : Form
 		{
 			// Uses the unsaved printer choice so a printer can be tested before saving; errors go
 			// to a message box instead of closing the form.
-			certificateStore.A(config.Printer, true);
+			certificateStore.PrintCertificate(config.Printer, true);
 		}
 		catch (Exception ex)
 		{

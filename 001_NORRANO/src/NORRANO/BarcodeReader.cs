@@ -1,0 +1,29 @@
+using System.IO.Ports;
+
+namespace NORRANO;
+
+/// <summary>
+/// A barcode reader on a serial port.
+/// </summary>
+public class BarcodeReader
+{
+    public BarcodeReader(string port)
+    {
+        Port = port;
+    }
+
+    public string Name => Port;
+
+    public string Port { get; }
+}
+
+/// <summary>
+/// Lists the barcode readers.
+/// </summary>
+internal static class E
+{
+    /// <summary>
+    /// One reader per serial port of this machine.
+    /// </summary>
+    public static IEnumerable<BarcodeReader> C() => SerialPort.GetPortNames().Select(port => new BarcodeReader(port));
+}
