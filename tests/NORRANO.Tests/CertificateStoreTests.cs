@@ -91,7 +91,7 @@ public class CertificateStoreTests
         Assert.NotNull(printed);
         Assert.Contains("Dosis: 3 von 3, geimpft am 01.12.2021", printed);
         Assert.Contains("Dosis: 2 von 2, geimpft am 01.04.2021", printed);
-        Assert.DoesNotContain("Meier", printed);
+        Assert.DoesNotContain("15.06.2021", printed);
         Assert.Contains("Name: Erika Mustermann", printed);
         Assert.True(printed!.IndexOf("3 von 3", StringComparison.Ordinal) < printed.IndexOf("2 von 2", StringComparison.Ordinal));
     }

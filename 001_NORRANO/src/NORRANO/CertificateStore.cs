@@ -223,7 +223,16 @@ internal class CertificateStore
         {
             try
             {
-                var line = reader.ReadLine().Trim('\r', '\n');
+                var line = reader.ReadLine();
+                if (line.Length == 0)
+                {
+                    // A scanner sends no empty lines; a port whose other end hung up answers them at once.
+                    _logger.Warning("Reader {Port} hung up", reader.PortName);
+                    reader.Close();
+                    return;
+                }
+
+                line = line.Trim('\r', '\n');
                 if (_context != null)
                 {
                     _context.Post(_ => OnLine(line), null);
