@@ -21,11 +21,11 @@ public class PrintSettings
 }
 
 /// <summary>
-/// A text object of a page: its place in 1/96 inch, its font and its text.
+/// A text object of a page: its top left corner in 1/96 inch, its font and its text.
 /// </summary>
 internal sealed record ReportText
 {
-    public RectangleF Bounds { get; set; }
+    public PointF Location { get; set; }
 
     public string FontName { get; set; } = "Arial";
 
@@ -74,7 +74,7 @@ public class Report : IDisposable
                 var font = ((string?)text.Attribute("Font") ?? "Arial, 10pt").Split(',');
                 return new ReportText
                 {
-                    Bounds = new RectangleF(Number(text, "Left", 0), Number(text, "Top", 0), Number(text, "Width", 100), Number(text, "Height", 19)),
+                    Location = new PointF(Number(text, "Left", 0), Number(text, "Top", 0)),
                     FontName = font[0].Trim(),
                     FontSize = float.Parse(font[1].Trim().Replace("pt", string.Empty), CultureInfo.InvariantCulture),
                     Text = (string?)text.Attribute("Text") ?? string.Empty,
@@ -148,7 +148,7 @@ public class Report : IDisposable
         foreach (var text in PreparedPages[pageIndex].Texts)
         {
             using var font = new Font(text.FontName, text.FontSize);
-            graphics.DrawString(text.Text, font, Brushes.Black, text.Bounds.Location);
+            graphics.DrawString(text.Text, font, Brushes.Black, text.Location);
         }
     }
 
