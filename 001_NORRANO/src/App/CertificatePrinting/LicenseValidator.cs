@@ -126,6 +126,17 @@ internal sealed partial class LicenseValidator
 
     public static string FromLocalHost()
     {
+      // Only the first 8 bytes of the MD5 are used. The result changes if either part or their
+      // order changes.
+      var hash = MD5.Create().ComputeHash(Encoding.ASCII.GetBytes(ReadUnhashed()));
+      return BitConverter.ToUInt64(hash, 0).ToString(StringTable.GetString415());
+    }
+
+    /// <summary>
+    /// The processor id followed by the board serial, before hashing.
+    /// </summary>
+    public static string ReadUnhashed()
+    {
       string cpuId, motherboardSerial;
       using (var searcher = new ManagementObjectSearcher())
       {
@@ -133,10 +144,7 @@ internal sealed partial class LicenseValidator
         motherboardSerial = ExecQueryAndGetKeyVal(searcher, BaseBoardSerialNumberQueryStr, BaseBoardSerialNumberKey);
       }
 
-      // Only the first 8 bytes of the MD5 are used. The result changes if either part or their
-      // order changes.
-      var hash = MD5.Create().ComputeHash(Encoding.ASCII.GetBytes(cpuId + motherboardSerial));
-      return BitConverter.ToUInt64(hash, 0).ToString(StringTable.GetString415());
+      return cpuId + motherboardSerial;
     }
 
     private static string ExecQueryAndGetKeyVal(ManagementObjectSearcher searcher, string queryStr, string keyStr)
