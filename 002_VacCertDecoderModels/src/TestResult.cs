@@ -15,15 +15,15 @@ namespace VacCertDecoder.Models
         /// </summary>
         [JsonProperty("tt")]
         [Description("The type of test")]
-        public string TestType { get; set; } = string.Empty;
+        [JsonConverter(typeof(ValueSetJsonConverter), ValueSetType.TestType)]
+        public ValueSet TestType { get; set; } = new ValueSet();
 
         /// <summary>
         /// Test name
         /// </summary>
         [JsonProperty("nm")]
         [Description("Test name (nucleic acid amplification tests only)")]
-        [JsonConverter(typeof(ValueSetJsonConverter), ValueSetType.TestType)]
-        public ValueSet TestName { get; set; } = new ValueSet();
+        public string TestName { get; set; } = string.Empty;
 
         /// <summary>
         /// Test device identifier

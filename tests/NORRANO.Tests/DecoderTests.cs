@@ -39,7 +39,11 @@ public class DecoderTests
         Assert.Same(test.TestResult, test.Event);
         Assert.Equal("Not detected", test.TestResult!.Result.Display);
         Assert.Equal("Abbott Rapid Diagnostics, Panbio COVID-19 Ag Rapid Test", test.TestResult.TestDeviceId.Display);
-        Assert.Equal("LP217198-3", test.TestResult.TestType);
+        Assert.Equal("Rapid immunoassay", test.TestResult.TestType.Display);
+
+        var pcrTest = CertificateDecoder.Decode<Certificate>(TestCertificates.PcrTest).HealthCertificate.TestResult!;
+        Assert.Equal("Roche LightCycler qPCR", pcrTest.TestName);
+        Assert.Equal("Nucleic acid amplification with probe detection", pcrTest.TestType.Display);
     }
 
     [Theory]

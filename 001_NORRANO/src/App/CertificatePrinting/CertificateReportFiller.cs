@@ -131,8 +131,8 @@ internal sealed class CertificateReportFiller
     {
         SetParameterValue(report, "EventUid", testResult.Uid, offset);
         SetParameterValue(report, "TestDate", testResult.TestDate, offset);
-        SetParameterValue(report, "TestName", testResult.TestName.Display, offset);
-        SetParameterValue(report, "TestType", testResult.TestType, offset);
+        SetParameterValue(report, "TestName", testResult.TestName, offset);
+        SetParameterValue(report, "TestType", testResult.TestType.Display, offset);
         SetParameterValue(report, "TestCentre", testResult.TestCentre, offset);
         SetParameterValue(report, "TestDeviceId", testResult.TestDeviceId.Display, offset);
         SetParameterValue(report, "TestResult", testResult.Result.Display, offset);

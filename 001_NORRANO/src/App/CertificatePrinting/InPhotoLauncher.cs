@@ -72,7 +72,7 @@ internal class InPhotoLauncher
     {
         // Returns an empty list when the key is absent, so the launcher then reports itself as not
         // installed.
-        var regKey = Registry.LocalMachine.OpenSubKey(@"Software\Biometrika\InPhoto\Sessions");
+        using var regKey = Registry.LocalMachine.OpenSubKey(@"Software\Biometrika\InPhoto\Sessions");
 
         var list = new List<string>();
         if (regKey == null)

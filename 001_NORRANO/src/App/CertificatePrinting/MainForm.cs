@@ -156,7 +156,7 @@ internal partial class MainForm : Form
         _updateCheck.IsUpdateAvailable(false).ContinueWith(result =>
         {
             CheckForUpdate(result.Result);
-        });
+        }, TaskScheduler.FromCurrentSynchronizationContext());
         LoadCurrentUri();
     }
 
@@ -320,7 +320,7 @@ internal partial class MainForm : Form
             TestPurginfo.Visible = certificateInfo?.TestResult != null;
             TxtTestResult.Text = certificateInfo?.TestResult?.Result.Display;
             TxtTestcenter.Text = certificateInfo?.TestResult?.TestCentre;
-            TxtTestType.Text = certificateInfo?.TestResult?.TestType;
+            TxtTestType.Text = certificateInfo?.TestResult?.TestType.Display;
             TxtTesttime.Text = certificateInfo?.TestResult?.TestDate.ToString("dd.MM.yyyy");
 
             BtnPrintPreview.Enabled = certificateInfo != null;
@@ -500,6 +500,6 @@ internal partial class MainForm : Form
         _updateCheck.IsUpdateAvailable(true).ContinueWith(t =>
         {
             CheckForUpdate(t.Result, showMessageNoUpdate: true);
-        });
+        }, TaskScheduler.FromCurrentSynchronizationContext());
     }
 }
