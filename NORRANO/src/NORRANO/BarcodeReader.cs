@@ -20,10 +20,10 @@ public class BarcodeReader
 /// <summary>
 /// Lists the barcode readers.
 /// </summary>
-internal static class E
+internal static class BarcodeReaders
 {
     /// <summary>
     /// One reader per serial port of this machine.
     /// </summary>
-    public static IEnumerable<BarcodeReader> C() => SerialPort.GetPortNames().Select(port => new BarcodeReader(port));
+    public static IEnumerable<BarcodeReader> GetAll() => SerialPort.GetPortNames().Select(port => new BarcodeReader(port));
 }

@@ -130,7 +130,7 @@ internal class SettingsForm : Form
 		// BindingList raises change events, so the bound combo updates without resetting its
 		// DataSource.
 		readers.Clear();
-		foreach (BarcodeReader item in E.C())
+		foreach (BarcodeReader item in BarcodeReaders.GetAll())
 		{
 			readers.Add(item);
 		}
