@@ -38,7 +38,7 @@ partial class MainForm
         this.LblLastName = new System.Windows.Forms.Label();
         this.LblBirthday = new System.Windows.Forms.Label();
         this.LblCertUid = new System.Windows.Forms.Label();
-        this.Purginfo = new System.Windows.Forms.GroupBox();
+        this.GrpVaccination = new System.Windows.Forms.GroupBox();
         this.LblVaccinationDate = new System.Windows.Forms.Label();
         this.TxtVaccineDate = new System.Windows.Forms.TextBox();
         this.LblDosis = new System.Windows.Forms.Label();
@@ -54,14 +54,14 @@ partial class MainForm
         this.BtnClearPhoto = new System.Windows.Forms.Button();
         this.GrpCert = new System.Windows.Forms.GroupBox();
         this.BtnRemoveCert = new System.Windows.Forms.Button();
-        this.BindingPurginfo = new System.Windows.Forms.GroupBox();
+        this.GrpRecovery = new System.Windows.Forms.GroupBox();
         this.LblPositive = new System.Windows.Forms.Label();
         this.TxtPositiveTestDate = new System.Windows.Forms.TextBox();
         this.LblValidUntil = new System.Windows.Forms.Label();
         this.LblValidFrom = new System.Windows.Forms.Label();
-        this.TxtValidUntil24 = new System.Windows.Forms.TextBox();
-        this.TxtValidFrom24 = new System.Windows.Forms.TextBox();
-        this.TestPurginfo = new System.Windows.Forms.GroupBox();
+        this.TxtValidUntil = new System.Windows.Forms.TextBox();
+        this.TxtValidFrom = new System.Windows.Forms.TextBox();
+        this.GrpTestResult = new System.Windows.Forms.GroupBox();
         this.LblTestcenter = new System.Windows.Forms.Label();
         this.TxtTestcenter = new System.Windows.Forms.TextBox();
         this.LblTesttime = new System.Windows.Forms.Label();
@@ -86,12 +86,12 @@ partial class MainForm
         this.RemoteHelpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
         this.notifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
         this.CheckForUpdatesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-        this.Purginfo.SuspendLayout();
+        this.GrpVaccination.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.PicBox)).BeginInit();
         this.PicBoxGroup.SuspendLayout();
         this.GrpCert.SuspendLayout();
-        this.BindingPurginfo.SuspendLayout();
-        this.TestPurginfo.SuspendLayout();
+        this.GrpRecovery.SuspendLayout();
+        this.GrpTestResult.SuspendLayout();
         this.statusBar.SuspendLayout();
         this.MenuBar.SuspendLayout();
         this.SuspendLayout();
@@ -160,18 +160,18 @@ partial class MainForm
         // 
         // Purginfo
         // 
-        this.Purginfo.Controls.Add(this.LblVaccinationDate);
-        this.Purginfo.Controls.Add(this.TxtVaccineDate);
-        this.Purginfo.Controls.Add(this.LblDosis);
-        this.Purginfo.Controls.Add(this.TxtDosis);
-        this.Purginfo.Controls.Add(this.LblVaccine);
-        this.Purginfo.Controls.Add(this.LblManufactur);
-        this.Purginfo.Controls.Add(this.TxtVaccine);
-        this.Purginfo.Controls.Add(this.TxtManu);
-        this.Purginfo.Controls.Add(this.ShowBooster);
-        resources.ApplyResources(this.Purginfo, "Purginfo");
-        this.Purginfo.Name = "Purginfo";
-        this.Purginfo.TabStop = false;
+        this.GrpVaccination.Controls.Add(this.LblVaccinationDate);
+        this.GrpVaccination.Controls.Add(this.TxtVaccineDate);
+        this.GrpVaccination.Controls.Add(this.LblDosis);
+        this.GrpVaccination.Controls.Add(this.TxtDosis);
+        this.GrpVaccination.Controls.Add(this.LblVaccine);
+        this.GrpVaccination.Controls.Add(this.LblManufactur);
+        this.GrpVaccination.Controls.Add(this.TxtVaccine);
+        this.GrpVaccination.Controls.Add(this.TxtManu);
+        this.GrpVaccination.Controls.Add(this.ShowBooster);
+        resources.ApplyResources(this.GrpVaccination, "Purginfo");
+        this.GrpVaccination.Name = "Purginfo";
+        this.GrpVaccination.TabStop = false;
         // 
         // lblVaccinationDate
         // 
@@ -265,7 +265,7 @@ partial class MainForm
         // 
         // groupBox3
         // 
-        this.GrpCert.Controls.Add(this.Purginfo);
+        this.GrpCert.Controls.Add(this.GrpVaccination);
         this.GrpCert.Controls.Add(this.BtnRemoveCert);
         this.GrpCert.Controls.Add(this.LblLastName);
         this.GrpCert.Controls.Add(this.LblFirstName);
@@ -275,8 +275,8 @@ partial class MainForm
         this.GrpCert.Controls.Add(this.TxtBirthday);
         this.GrpCert.Controls.Add(this.LblCertUid);
         this.GrpCert.Controls.Add(this.TxtLastName);
-        this.GrpCert.Controls.Add(this.BindingPurginfo);
-        this.GrpCert.Controls.Add(this.TestPurginfo);
+        this.GrpCert.Controls.Add(this.GrpRecovery);
+        this.GrpCert.Controls.Add(this.GrpTestResult);
         this.GrpCert.Controls.Add(this.LblScanHint);
         resources.ApplyResources(this.GrpCert, "groupBox3");
         this.GrpCert.Name = "groupBox3";
@@ -293,15 +293,15 @@ partial class MainForm
         // 
         // BindingPurginfo
         // 
-        this.BindingPurginfo.Controls.Add(this.LblPositive);
-        this.BindingPurginfo.Controls.Add(this.TxtPositiveTestDate);
-        this.BindingPurginfo.Controls.Add(this.LblValidUntil);
-        this.BindingPurginfo.Controls.Add(this.LblValidFrom);
-        this.BindingPurginfo.Controls.Add(this.TxtValidUntil24);
-        this.BindingPurginfo.Controls.Add(this.TxtValidFrom24);
-        resources.ApplyResources(this.BindingPurginfo, "BindingPurginfo");
-        this.BindingPurginfo.Name = "BindingPurginfo";
-        this.BindingPurginfo.TabStop = false;
+        this.GrpRecovery.Controls.Add(this.LblPositive);
+        this.GrpRecovery.Controls.Add(this.TxtPositiveTestDate);
+        this.GrpRecovery.Controls.Add(this.LblValidUntil);
+        this.GrpRecovery.Controls.Add(this.LblValidFrom);
+        this.GrpRecovery.Controls.Add(this.TxtValidUntil);
+        this.GrpRecovery.Controls.Add(this.TxtValidFrom);
+        resources.ApplyResources(this.GrpRecovery, "BindingPurginfo");
+        this.GrpRecovery.Name = "BindingPurginfo";
+        this.GrpRecovery.TabStop = false;
         // 
         // LblPositive
         // 
@@ -329,29 +329,29 @@ partial class MainForm
         // 
         // txtValidUntil14DAfterBooster
         // 
-        resources.ApplyResources(this.TxtValidUntil24, "txtValidUntil14DAfterBooster");
-        this.TxtValidUntil24.Name = "txtValidUntil14DAfterBooster";
-        this.TxtValidUntil24.ReadOnly = true;
+        resources.ApplyResources(this.TxtValidUntil, "txtValidUntil14DAfterBooster");
+        this.TxtValidUntil.Name = "txtValidUntil14DAfterBooster";
+        this.TxtValidUntil.ReadOnly = true;
         // 
         // txtValidFrom14DAfterBosster
         // 
-        resources.ApplyResources(this.TxtValidFrom24, "txtValidFrom14DAfterBosster");
-        this.TxtValidFrom24.Name = "txtValidFrom14DAfterBosster";
-        this.TxtValidFrom24.ReadOnly = true;
+        resources.ApplyResources(this.TxtValidFrom, "txtValidFrom14DAfterBosster");
+        this.TxtValidFrom.Name = "txtValidFrom14DAfterBosster";
+        this.TxtValidFrom.ReadOnly = true;
         // 
         // testPurginfo
         // 
-        this.TestPurginfo.Controls.Add(this.LblTestcenter);
-        this.TestPurginfo.Controls.Add(this.TxtTestcenter);
-        this.TestPurginfo.Controls.Add(this.LblTesttime);
-        this.TestPurginfo.Controls.Add(this.TxtTesttime);
-        this.TestPurginfo.Controls.Add(this.LblTesttype);
-        this.TestPurginfo.Controls.Add(this.LblTestresult);
-        this.TestPurginfo.Controls.Add(this.TxtTestType);
-        this.TestPurginfo.Controls.Add(this.TxtTestResult);
-        resources.ApplyResources(this.TestPurginfo, "TestPurginfo");
-        this.TestPurginfo.Name = "TestPurginfo";
-        this.TestPurginfo.TabStop = false;
+        this.GrpTestResult.Controls.Add(this.LblTestcenter);
+        this.GrpTestResult.Controls.Add(this.TxtTestcenter);
+        this.GrpTestResult.Controls.Add(this.LblTesttime);
+        this.GrpTestResult.Controls.Add(this.TxtTesttime);
+        this.GrpTestResult.Controls.Add(this.LblTesttype);
+        this.GrpTestResult.Controls.Add(this.LblTestresult);
+        this.GrpTestResult.Controls.Add(this.TxtTestType);
+        this.GrpTestResult.Controls.Add(this.TxtTestResult);
+        resources.ApplyResources(this.GrpTestResult, "TestPurginfo");
+        this.GrpTestResult.Name = "TestPurginfo";
+        this.GrpTestResult.TabStop = false;
         // 
         // lblTestcenter
         // 
@@ -528,16 +528,16 @@ partial class MainForm
         this.Icon = global::NORRANO.Properties.Resources.Img_Icon;
         this.MaximizeBox = false;
         this.Name = "FMain";
-        this.Purginfo.ResumeLayout(false);
-        this.Purginfo.PerformLayout();
+        this.GrpVaccination.ResumeLayout(false);
+        this.GrpVaccination.PerformLayout();
         ((System.ComponentModel.ISupportInitialize)(this.PicBox)).EndInit();
         this.PicBoxGroup.ResumeLayout(false);
         this.GrpCert.ResumeLayout(false);
         this.GrpCert.PerformLayout();
-        this.BindingPurginfo.ResumeLayout(false);
-        this.BindingPurginfo.PerformLayout();
-        this.TestPurginfo.ResumeLayout(false);
-        this.TestPurginfo.PerformLayout();
+        this.GrpRecovery.ResumeLayout(false);
+        this.GrpRecovery.PerformLayout();
+        this.GrpTestResult.ResumeLayout(false);
+        this.GrpTestResult.PerformLayout();
         this.statusBar.ResumeLayout(false);
         this.statusBar.PerformLayout();
         this.MenuBar.ResumeLayout(false);
@@ -567,7 +567,7 @@ partial class MainForm
 
     private System.Windows.Forms.TextBox TxtTestcenter;
 
-    private System.Windows.Forms.TextBox TxtValidFrom24;
+    private System.Windows.Forms.TextBox TxtValidFrom;
 
     private System.Windows.Forms.CheckBox ShowBooster;
 
@@ -579,7 +579,7 @@ partial class MainForm
 
     private System.Windows.Forms.Label LblCertUid;
 
-    private System.Windows.Forms.GroupBox Purginfo;
+    private System.Windows.Forms.GroupBox GrpVaccination;
 
     private System.Windows.Forms.Label LblDosis;
 
@@ -621,7 +621,7 @@ partial class MainForm
 
     private System.Windows.Forms.ToolStripMenuItem SettingsToolStripMenuItem;
 
-    private System.Windows.Forms.GroupBox BindingPurginfo;
+    private System.Windows.Forms.GroupBox GrpRecovery;
 
     private System.Windows.Forms.Label LblValidFrom;
 
@@ -629,13 +629,13 @@ partial class MainForm
 
     private System.Windows.Forms.Label LblPositive;
 
-    private System.Windows.Forms.TextBox TxtValidUntil24;
+    private System.Windows.Forms.TextBox TxtValidUntil;
 
     private System.Windows.Forms.TextBox TxtPositiveTestDate;
 
     private System.Windows.Forms.Button BtnRemoveCert;
 
-    private System.Windows.Forms.GroupBox TestPurginfo;
+    private System.Windows.Forms.GroupBox GrpTestResult;
 
     private System.Windows.Forms.Label LblTestcenter;
 

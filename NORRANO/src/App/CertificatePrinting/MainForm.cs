@@ -15,9 +15,9 @@ namespace App.CertificatePrinting;
 internal partial class MainForm : Form
 {
     /// <summary>
-    /// Milliseconds. The same value is also used as the balloon tip timeout.
+    /// Milliseconds a balloon tip shows.
     /// </summary>
-    private const int ScanInterval = 1000;
+    private const int BalloonTipTimeout = 1000;
 
     private const string Copyrights = "© Sample Vendor Ltd.";
 
@@ -47,10 +47,10 @@ internal partial class MainForm : Form
         _updateCheck = updateCheck;
         _assistService = assistService;
 
-        // The timer is one-shot. It fires once, 60000 ms after each Start, and runs ResetBooster.
+        // The timer is one-shot. It fires once, 60000 ms after each Start, and runs ResetCertificate.
         _timer.AutoReset = false;
         _timer.Interval = TimeSpan.FromMinutes(1).TotalMilliseconds;
-        _timer.Elapsed += StartResetTimer;
+        _timer.Elapsed += Timer_Elapsed;
 
         InitializeComponent();
         ApplyStrings();
@@ -61,9 +61,9 @@ internal partial class MainForm : Form
         BtnCapturePhoto.Enabled = false;
         BtnClearPhoto.Enabled = false;
         BtnRemoveCert.Enabled = false;
-        Purginfo.Visible = false;
-        BindingPurginfo.Visible = false;
-        TestPurginfo.Visible = false;
+        GrpVaccination.Visible = false;
+        GrpRecovery.Visible = false;
+        GrpTestResult.Visible = false;
 
         _reader.ScanSuccessfulEvent += ScanSuccessful;
         Shown += ApplicationReady;
@@ -102,11 +102,11 @@ internal partial class MainForm : Form
         ShowBooster.DataBindings.Add(nameof(System.Windows.Forms.CheckBox.Checked), _certificateDtoSource, nameof(CertificateDto.IsBooster));
     }
 
-    private void StartResetTimer(object? sender, ElapsedEventArgs e)
+    private void Timer_Elapsed(object? sender, ElapsedEventArgs e)
     {
         // System.Timers.Timer raises Elapsed on a thread-pool thread, so the reset is marshalled
         // to the UI thread before it touches any control.
-        BeginInvoke(ResetBooster);
+        BeginInvoke(ResetCertificate);
     }
 
     private void ApplyStrings()
@@ -127,9 +127,9 @@ internal partial class MainForm : Form
         ShowBooster.Text = Resources.Booster;
         PicBoxGroup.Text = Resources.Picture;
         GrpCert.Text = Resources.Certificate;
-        BindingPurginfo.Text = Resources.Recovery;
-        Purginfo.Text = Resources.Vaccination;
-        TestPurginfo.Text = Resources.TestResult;
+        GrpRecovery.Text = Resources.Recovery;
+        GrpVaccination.Text = Resources.Vaccination;
+        GrpTestResult.Text = Resources.TestResult;
 
         DropDownMenu.Text = Resources.Menu;
         CloseToolStripMenuItem.Text = Resources.Close;
@@ -157,7 +157,7 @@ internal partial class MainForm : Form
         {
             CheckForUpdate(result.Result);
         }, TaskScheduler.FromCurrentSynchronizationContext());
-        LoadCurrentUri();
+        OpenReader();
     }
 
     private void ChangeToTray(object? sender, EventArgs e)
@@ -168,7 +168,7 @@ internal partial class MainForm : Form
             {
                 notifyIcon.Visible = true;
                 notifyIcon.BalloonTipText = Resources.Running_In_Background;
-                notifyIcon.ShowBalloonTip(ScanInterval);
+                notifyIcon.ShowBalloonTip(BalloonTipTimeout);
                 Hide();
 
                 // The handler is attached on each minimise to tray and removed on restore, so it
@@ -183,7 +183,7 @@ internal partial class MainForm : Form
         }
     }
 
-    private void LoadCurrentUri()
+    private void OpenReader()
     {
         if (string.IsNullOrWhiteSpace(_config.Value.ComPort))
             return;
@@ -239,7 +239,7 @@ internal partial class MainForm : Form
     private void ScanSuccessful(object? sender, string data)
     {
         if (!Visible && _config.Value.ShowNotifications)
-            ShowPrintQueueBallonTip(_reader.CurrentCertificateDto!, ScanInterval);
+            ShowPrintQueueBallonTip(_reader.CurrentCertificateDto!, BalloonTipTimeout);
 
         ShowCertInfos();
 
@@ -301,8 +301,8 @@ internal partial class MainForm : Form
             TxtLastName.Text = certificateInfo?.Name.LastName;
             TxtCertUid.Text = certificateInfo?.Event.Uid;
 
-            Purginfo.Enabled = certificateInfo?.Vaccination != null;
-            Purginfo.Visible = certificateInfo?.Vaccination != null;
+            GrpVaccination.Enabled = certificateInfo?.Vaccination != null;
+            GrpVaccination.Visible = certificateInfo?.Vaccination != null;
             // The dose text has the form "2 von 3". Without a vaccination it becomes " von ", but
             // that group box is hidden then.
             TxtDosis.Text = $"{certificateInfo?.Vaccination?.DoseNumber} von {certificateInfo?.Vaccination?.TotalDoses}";
@@ -310,14 +310,14 @@ internal partial class MainForm : Form
             TxtVaccine.Text = certificateInfo?.Vaccination?.MedicalProduct.Display;
             TxtVaccineDate.Text = certificateInfo?.Vaccination?.VaccinationDate.ToString("dd.MM.yyyy");
 
-            BindingPurginfo.Enabled = certificateInfo?.Recovery != null;
-            BindingPurginfo.Visible = certificateInfo?.Recovery != null;
+            GrpRecovery.Enabled = certificateInfo?.Recovery != null;
+            GrpRecovery.Visible = certificateInfo?.Recovery != null;
             TxtPositiveTestDate.Text = certificateInfo?.Recovery?.FirstPositiveDate.ToString("dd.MM.yyyy");
-            TxtValidFrom24.Text = certificateInfo?.Recovery?.ValidFrom.ToString("dd.MM.yyyy");
-            TxtValidUntil24.Text = certificateInfo?.Recovery?.ValidUntil.ToString("dd.MM.yyyy");
+            TxtValidFrom.Text = certificateInfo?.Recovery?.ValidFrom.ToString("dd.MM.yyyy");
+            TxtValidUntil.Text = certificateInfo?.Recovery?.ValidUntil.ToString("dd.MM.yyyy");
 
-            TestPurginfo.Enabled = certificateInfo?.TestResult != null;
-            TestPurginfo.Visible = certificateInfo?.TestResult != null;
+            GrpTestResult.Enabled = certificateInfo?.TestResult != null;
+            GrpTestResult.Visible = certificateInfo?.TestResult != null;
             TxtTestResult.Text = certificateInfo?.TestResult?.Result.Display;
             TxtTestcenter.Text = certificateInfo?.TestResult?.TestCentre;
             TxtTestType.Text = certificateInfo?.TestResult?.TestType.Display;
@@ -422,10 +422,10 @@ internal partial class MainForm : Form
     /// </summary>
     private void BtnRemoveCert_Click(object sender, EventArgs e)
     {
-        ResetBooster();
+        ResetCertificate();
     }
 
-    private void ResetBooster()
+    private void ResetCertificate()
     {
         _timer.Stop();
 
@@ -463,7 +463,7 @@ internal partial class MainForm : Form
             }
 
             // The reader is reopened even when the dialog is cancelled.
-            LoadCurrentUri();
+            OpenReader();
         }
     }
 
