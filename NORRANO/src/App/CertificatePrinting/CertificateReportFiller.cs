@@ -41,7 +41,7 @@ internal sealed class CertificateReportFiller
 
         // Common fields use a single counter across all types: with two vaccinations then a test,
         // the test gets "CertificateString3" but "TestDate1".
-        var bigOffset = 1;
+        var commonOffset = 1;
         
         // Newest event first, so suffix 1 always refers to the latest certificate of its kind.
         foreach (var cert in certificates.OrderByDescending(c => c.HealthCertificate.Event.EventDate))
@@ -52,20 +52,20 @@ internal sealed class CertificateReportFiller
             {
                 case Vaccination:
                 {
-                    Print(report, cert, vaccinationOffset++, bigOffset++);
+                    Print(report, cert, vaccinationOffset++, commonOffset++);
                     
                     break;
                 }
 
                 case Recovery:
                 {
-                    Print(report, cert, recoveryOffset++, bigOffset++);
+                    Print(report, cert, recoveryOffset++, commonOffset++);
                     break;
                 }
 
                 case TestResult:
                 {
-                    Print(report, cert, testResultOffset++, bigOffset++);
+                    Print(report, cert, testResultOffset++, commonOffset++);
                     break;
                 }
             }
@@ -78,7 +78,7 @@ internal sealed class CertificateReportFiller
     public void FillCertificate(Report report, CertificateDto certificate)
         => Print(report, certificate, 0, 0);
 
-    private void Print(Report report, CertificateDto certificate, int offset, int bigOffset)
+    private void Print(Report report, CertificateDto certificate, int offset, int commonOffset)
     {
         // Holder fields are written without a suffix, so with several certificates the last one
         // processed sets them.
@@ -92,10 +92,10 @@ internal sealed class CertificateReportFiller
         report.SetParameterValue("LastNameTransliterated", certificate.HealthCertificate.Name.LastNameTransliterated);
         
         report.SetParameterValue("DateOfBirth", certificate.HealthCertificate.DateOfBirth);
-        SetParameterValue(report, "CertificateString", certificate.CertificateString, bigOffset);
-        SetParameterValue(report, "IssueDate", certificate.IssueDate, bigOffset); 
-        SetParameterValue(report, "IssueCountry", certificate.IssueCountry, bigOffset); 
-        SetParameterValue(report, "ValidityDate", certificate.ValidityDate, bigOffset); 
+        SetParameterValue(report, "CertificateString", certificate.CertificateString, commonOffset);
+        SetParameterValue(report, "IssueDate", certificate.IssueDate, commonOffset); 
+        SetParameterValue(report, "IssueCountry", certificate.IssueCountry, commonOffset); 
+        SetParameterValue(report, "ValidityDate", certificate.ValidityDate, commonOffset); 
 
         // Checked in order vaccination, recovery, test; only the first non-null part is printed.
         if (certificate.HealthCertificate.Vaccination is not null)
