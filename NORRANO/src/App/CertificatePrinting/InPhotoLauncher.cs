@@ -81,20 +81,18 @@ internal class InPhotoLauncher
             return list;
         }
 
-        var sessions = regKey.GetSubKeyNames();
-
         // Entries containing "DefaultSession" are excluded, so that session is never offered for
         // capture.
-        list.AddRange(sessions.Where(s => !s.Contains("DefaultSession")));
+        list.AddRange(regKey.GetSubKeyNames().Where(s => !s.Contains("DefaultSession")));
         return list;
     }
 
     public bool ExportPortrait(string session)
     {
-        var sessionFilename = GetSessionFilename(session);
-        if (!HasConfig(sessionFilename))
+        var sessionKey = GetSessionKey(session);
+        if (!HasConfig(sessionKey))
         {
-            GenerateConfig(sessionFilename);
+            GenerateConfig(sessionKey);
         }
         
         // A leftover portrait is removed first; otherwise a stale file would count as a fresh
@@ -134,15 +132,13 @@ internal class InPhotoLauncher
     /// Takes the last path segment as the session key, e.g. "C:\Sessions\Desk1\" gives "Desk1"
     /// because empty entries are dropped.
     /// </summary>
-    private string GetSessionFilename(string session)
+    private string GetSessionKey(string session)
     {
-        var trimChar = session.Contains(Path.DirectorySeparatorChar)
+        var separator = session.Contains(Path.DirectorySeparatorChar)
             ? Path.DirectorySeparatorChar
             : Path.AltDirectorySeparatorChar;
 
-        var parts = session.Split(trimChar).Select(part => part.Trim()).Where(part => part.Length > 0).ToArray();
-
-        return parts.Last();
+        return session.Split(separator).Select(part => part.Trim()).Where(part => part.Length > 0).Last();
     }
 
     private bool HasConfig(string sessionKey)
@@ -187,9 +183,7 @@ internal class InPhotoLauncher
         using var file = File.Create(configFilepath);
         using var writer = new StreamWriter(file);
 
-        var serializedConfig = JsonConvert.SerializeObject(_config, Formatting.Indented);
-
-        writer.Write(serializedConfig);
+        writer.Write(JsonConvert.SerializeObject(_config, Formatting.Indented));
 
         writer.Close();
         file.Close();
