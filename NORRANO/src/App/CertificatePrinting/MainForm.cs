@@ -25,7 +25,7 @@ internal partial class MainForm : Form
 
     private readonly IWritableOptions<AppConfig> _config;
 
-    private readonly CertificateStore _reader;
+    private readonly CertificateStore _certificateStore;
 
     private readonly UpdateChecker _updateCheck;
 
@@ -39,11 +39,11 @@ internal partial class MainForm : Form
 
     private System.Timers.Timer _timer = new();
 
-    public MainForm(InPhotoLauncher inPhotoLauncher, IWritableOptions<AppConfig> config, CertificateStore reader, UpdateChecker updateCheck, AssistService assistService)
+    public MainForm(InPhotoLauncher inPhotoLauncher, IWritableOptions<AppConfig> config, CertificateStore certificateStore, UpdateChecker updateCheck, AssistService assistService)
     {
         _inPhotoLauncher = inPhotoLauncher;
         _config = config;
-        _reader = reader;
+        _certificateStore = certificateStore;
         _updateCheck = updateCheck;
         _assistService = assistService;
 
@@ -65,7 +65,7 @@ internal partial class MainForm : Form
         GrpRecovery.Visible = false;
         GrpTestResult.Visible = false;
 
-        _reader.ScanSuccessfulEvent += ScanSuccessful;
+        _certificateStore.ScanSuccessfulEvent += ScanSuccessful;
         Shown += ApplicationReady;
         Resize += ChangeToTray;
 
@@ -188,8 +188,8 @@ internal partial class MainForm : Form
         if (string.IsNullOrWhiteSpace(_config.Value.ComPort))
             return;
 
-        _reader.OpenReader(_config.Value.ComPort, false);
-        statusReader.Image = _reader.IsOpen() ? Resources.Img_StatusOK : Resources.Img_StatusNotStarted;
+        _certificateStore.OpenReader(_config.Value.ComPort, false);
+        statusReader.Image = _certificateStore.IsOpen() ? Resources.Img_StatusOK : Resources.Img_StatusNotStarted;
     }
 
     /// <summary>
@@ -239,7 +239,7 @@ internal partial class MainForm : Form
     private void ScanSuccessful(object? sender, string data)
     {
         if (!Visible && _config.Value.ShowNotifications)
-            ShowPrintQueueBallonTip(_reader.CurrentCertificateDto!, BalloonTipTimeout);
+            ShowPrintQueueBallonTip(_certificateStore.CurrentCertificateDto!, BalloonTipTimeout);
 
         ShowCertInfos();
 
@@ -257,7 +257,7 @@ internal partial class MainForm : Form
         // Controls are disabled while printing. Capture is re-enabled only when the camera program
         // reports itself installed.
         LockUi(false);
-        _reader.PrintCertificate(null, null);
+        _certificateStore.PrintCertificate(null, null);
         LockUi(true);
     }
 
@@ -294,7 +294,7 @@ internal partial class MainForm : Form
 
         try
         {
-            HealthCertificate? certificateInfo = _reader.CurrentCertificateDto?.HealthCertificate;
+            HealthCertificate? certificateInfo = _certificateStore.CurrentCertificateDto?.HealthCertificate;
 
             TxtBirthday.Text = certificateInfo?.DateOfBirth.ToString("dd.MM.yyyy");
             TxtFirstName.Text = certificateInfo?.Name.FirstName;
@@ -337,8 +337,8 @@ internal partial class MainForm : Form
         // certificate is loaded, the list stays empty.
         _certificateDtoSource.Clear();
 
-        if (_reader.CurrentCertificateDto != null)
-            _certificateDtoSource.Add(_reader.CurrentCertificateDto);
+        if (_certificateStore.CurrentCertificateDto != null)
+            _certificateDtoSource.Add(_certificateStore.CurrentCertificateDto);
 
         _certificateDtoSource.ResetBindings(metadataChanged: true);
     }
@@ -368,11 +368,11 @@ internal partial class MainForm : Form
         // buttons and the progress label show during the capture.
         Refresh();
 
-        if (_reader.CurrentCertificateDto != null)
+        if (_certificateStore.CurrentCertificateDto != null)
         {
-            _reader.CurrentCertificateDto.HasPortrait = _inPhotoLauncher.ExportPortrait(_config.Value.InPhotoLocation);
+            _certificateStore.CurrentCertificateDto.HasPortrait = _inPhotoLauncher.ExportPortrait(_config.Value.InPhotoLocation);
 
-            PicBox.ImageLocation = _reader.CurrentCertificateDto.HasPortrait ? StringTable.GetString191() : StringTable.GetString8();
+            PicBox.ImageLocation = _certificateStore.CurrentCertificateDto.HasPortrait ? StringTable.GetString191() : StringTable.GetString8();
         }
 
         LockUi(true);
@@ -414,7 +414,7 @@ internal partial class MainForm : Form
 
         // This button is enabled only after a capture for the loaded certificate and is disabled
         // on reset, so a certificate is expected here.
-        _reader.CurrentCertificateDto!.HasPortrait = false;
+        _certificateStore.CurrentCertificateDto!.HasPortrait = false;
     }
 
     /// <summary>
@@ -429,7 +429,7 @@ internal partial class MainForm : Form
     {
         _timer.Stop();
 
-        _reader.Clear();
+        _certificateStore.Clear();
         if (File.Exists(PicBox.ImageLocation))
             File.Delete(PicBox.ImageLocation);
 
